@@ -197,7 +197,7 @@ namespace quantums
                     {
                         nproparados--;
                         listos[p] = false;
-                        string s = "Eñ proceso " + p + " ha finalizado en t=" + fincur[i] + "ms";
+                        string s = "El proceso " + p + " ha finalizado en t=" + fincur[i] + "ms";
                         if (!soyesp)
                             s = "Process " + p + " has ended at t=" + fincur[i] + "ms";
                         resumen.Text += s + "\n";
