@@ -75,7 +75,7 @@ namespace quantums
 
         /// <summary>
         /// Reruns the whole simulation on every paint, so the timeline always reflects the current
-        /// controls. It writes tini and tfin back into interr.
+        /// controls. It plans tini and tfin of interr anew on each run.
         /// </summary>
         private void calculaydibuja(Graphics g)
         {
@@ -105,6 +105,9 @@ namespace quantums
                 procpare[i] = 0;
                 listos[i] = inicios[i].Value == 0;
                 interrum[i] = false;
+                // Each run plans the interruption anew from the unplanned values that abre gives.
+                interr[i, 0].tini = -1;
+                interr[i, 0].tfin = 100000;
                 toolTip1.SetToolTip(cabecera[i], "");
             }
             int nproparados = PRO;
@@ -146,8 +149,8 @@ namespace quantums
                 //despertar interrupciones
                 for (int i = 0; i < parados.Count; i++)
                 {
-                    //procesos parados cuya interrupción acaba ahora
-                    if (parados[i].tfin == t)
+                    //procesos parados cuya interrupción acaba ahora, o ya acabó si el fin era absoluto
+                    if (parados[i].tfin <= t)
                     {
                         int p = parados[i].pid;
                         // Woken processes and new arrivals go to the front, ahead of processes
@@ -180,8 +183,8 @@ namespace quantums
                 {
                     int p = procorera[i];
                     // Only slot 0 of interr is simulated. The add button stays enabled only while
-                    // nconds < 1.
-                    if (p != -1 && nconds[p] > 0 && interr[p, 0].tini == t)
+                    // nconds < 1. A process with no time left is not interrupted: it ends below.
+                    if (p != -1 && nconds[p] > 0 && interr[p, 0].tini == t && tpendientes[p] > 0)
                     {                        
                         procorera[i] = -1;
                         parados.Add(interr[p, 0]);
@@ -322,13 +325,13 @@ namespace quantums
                         bool cambio = false;
                         if (interr[proc, 0].ori)
                         {
-                            // CPU-time interruption. If a full quantum would carry the process's
+                            // CPU-time interruption. If this slice would carry the process's
                             // executed time to n1 or past it, the slice is cut to end exactly at
                             // n1. Example: tenejec 8, quantum 5, n1 10 gives a 2-tick slice with
                             // tini = t+2. The t < tfin test stops it from firing again once the
                             // interruption has ended, because tfin starts at 100000 and is later
                             // set to the wake time.
-                            if ((tenejec[proc] + tquantum >= interr[proc, 0].n1) && t < interr[proc, 0].tfin && !interrum[proc])
+                            if ((tenejec[proc] + quantosea >= interr[proc, 0].n1) && t < interr[proc, 0].tfin && !interrum[proc])
                             {
                                 quantosea = (interr[proc, 0].n1 - tenejec[proc]);
                                 interr[proc, 0].tini = t + quantosea;

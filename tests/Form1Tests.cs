@@ -211,5 +211,32 @@ namespace quantums
                 Assert.Contains("El proceso 0 ha finalizado en t=30ms", Finales(f));
             }, "es-ES");
         }
+        [Fact]
+        public void InterruptionsArePlannedAnewAndNeverFreezeTheWindow()
+        {
+            Ventana(f =>
+            {
+                Prepara(f, 1, 5, 20);
+                Interrumpe(f, 0, true, 10, true, 5);
+                Assert.Equal(new[] { "Process 0 has ended at t=25ms" }, Finales(f));
+                Campo<NumericUpDown[]>(f, "inicios")[0].Value = 20;
+                Assert.Equal(new[] { "Process 0 has ended at t=45ms" }, Finales(f));
+            });
+            Ventana(f =>
+            {
+                Prepara(f, 1, 5, 20);
+                Interrumpe(f, 0, true, 20, true, 5);
+                Assert.Equal(new[] { "Process 0 has ended at t=20ms" }, Finales(f));
+                Campo<NumericUpDown[]>(f, "tiempos")[0].Value = 18;
+                Assert.Equal(new[] { "Process 0 has ended at t=18ms" }, Finales(f));
+            });
+            Ventana(f =>
+            {
+                Prepara(f, 1, 5, 20, 20);
+                Interrumpe(f, 1, false, 3, false, 4);
+                Assert.Equal("Int. a TWall:3\nFin en t: 4", Campo<Label[,]>(f, "condiciones")[1, 0].Text);
+                Assert.Equal(new[] { "Process 0 has ended at t=31ms", "Process 1 has ended at t=40ms" }, Finales(f));
+            });
+        }
     }
 }
