@@ -71,9 +71,9 @@ namespace quantums
         }
 
         // The colour drawn at tick t of CPU c's row: one tick is 5 px from x = 20, rows 50 px apart from y = 10.
-        static int Color(Bitmap b, int c, double t)
+        static int Pixel(Bitmap b, int c, int t)
         {
-            return b.GetPixel((int)(20 + 5 * t), 10 + 50 * c).ToArgb();
+            return b.GetPixel(20 + 5 * t, 10 + 50 * c).ToArgb();
         }
 
         // Clicks process p's add button and answers the modal Form2 from a timer on its loop.
@@ -109,10 +109,10 @@ namespace quantums
             Ventana(f =>
             {
                 var b = Pinta(f);
-                Assert.Equal(System.Drawing.Color.Red.ToArgb(), Color(b, 0, 2));
-                Assert.Equal(System.Drawing.Color.Green.ToArgb(), Color(b, 1, 2));
-                Assert.Equal(System.Drawing.Color.Purple.ToArgb(), Color(b, 2, 2));
-                Assert.Equal(System.Drawing.Color.Red.ToArgb(), Color(b, 2, 27));
+                Assert.Equal(Color.Red.ToArgb(), Pixel(b, 0, 2));
+                Assert.Equal(Color.Green.ToArgb(), Pixel(b, 1, 2));
+                Assert.Equal(Color.Purple.ToArgb(), Pixel(b, 2, 2));
+                Assert.Equal(Color.Red.ToArgb(), Pixel(b, 2, 27));
                 Assert.Equal("Process 1 has ended at t=25ms", Campo<ToolTip>(f, "toolTip1").GetToolTip(Campo<Label[]>(f, "cabecera")[1]));
             });
         }
@@ -147,12 +147,12 @@ namespace quantums
             Ventana(f =>
             {
                 Prepara(f, 2, 2, 8, 14);
-                var verde = System.Drawing.Color.Green.ToArgb();
-                Assert.Equal(verde, Color(Pinta(f), 0, 12));
+                var verde = Color.Green.ToArgb();
+                Assert.Equal(verde, Pixel(Pinta(f), 0, 12));
                 Campo<RadioButton>(f, "radioButton2").Checked = true;
                 var b = Pinta(f);
-                Assert.Equal(verde, Color(b, 1, 12));
-                Assert.NotEqual(verde, Color(b, 0, 12));
+                Assert.Equal(verde, Pixel(b, 1, 12));
+                Assert.NotEqual(verde, Pixel(b, 0, 12));
             });
         }
 
@@ -163,8 +163,8 @@ namespace quantums
             {
                 Campo<TrackBar>(f, "trackBar1").Value = 1;
                 var b = Pinta(f);
-                Assert.Equal(System.Drawing.Color.Red.ToArgb(), Color(b, 0, 2));
-                Assert.NotEqual(System.Drawing.Color.Green.ToArgb(), Color(b, 1, 2));
+                Assert.Equal(Color.Red.ToArgb(), Pixel(b, 0, 2));
+                Assert.NotEqual(Color.Green.ToArgb(), Pixel(b, 1, 2));
                 Assert.Empty(Finales(f));
             });
         }
