@@ -211,6 +211,7 @@ namespace quantums
                 Assert.Contains("El proceso 0 ha finalizado en t=30ms", Finales(f));
             }, "es-ES");
         }
+
         [Fact]
         public void InterruptionsArePlannedAnewAndNeverFreezeTheWindow()
         {
