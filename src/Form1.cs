@@ -457,6 +457,8 @@ namespace quantums
                 AdjustableArrowCap bigArrow = new AdjustableArrowCap(5, 3);
                 lapices[i].CustomEndCap = bigArrow;
             }
+            // A quantum of 0 would give slices that never end.
+            numericUpDownQ.Minimum = 1;
             Width = Math.Max(1080 + origenx, origenx + PRO * 100);
             pictureBox1.Width = ClientSize.Width;
             pictureBox1.Top = origeny + 140;
@@ -562,10 +564,10 @@ namespace quantums
                 botones[i].Visible = i < PRO;
                 tiempos[i].Visible = i < PRO;
                 inicios[i].Visible = i < PRO;
-                // A condition label is shown only if it was already visible and its process is in
+                // A condition label is shown while its slot holds a condition and its process is in
                 // range.
-                condiciones[i, 0].Visible = condiciones[i, 0].Visible && i < PRO;
-                condiciones[i, 1].Visible = condiciones[i, 1].Visible && i < PRO;
+                condiciones[i, 0].Visible = nconds[i] > 0 && i < PRO;
+                condiciones[i, 1].Visible = nconds[i] > 1 && i < PRO;
             }
             Width = Math.Max(1100 + origenx, origenx + PRO * 100);
             Height = Math.Max(500, 200 + origeny + CPU * 50);

@@ -122,9 +122,16 @@ namespace quantums
         {
             Ventana(f =>
             {
+                Interrumpe(f, 2, true, 10, true, 5);
                 Prepara(f, 1, 5, 10, 10);
                 Assert.Equal(new[] { "Process 0 has ended at t=15ms", "Process 1 has ended at t=20ms" }, Finales(f));
                 Assert.False(Campo<Label[]>(f, "cabecera")[2].Visible);
+                var quantum = Campo<NumericUpDown>(f, "numericUpDownQ");
+                quantum.Value = 1;
+                quantum.DownButton();
+                Assert.Equal(new[] { "Process 0 has ended at t=19ms", "Process 1 has ended at t=20ms" }, Finales(f));
+                Campo<TrackBar>(f, "trackBarPRO").Value = 3;
+                Assert.True(Campo<Label[,]>(f, "condiciones")[2, 0].Visible);
                 Campo<TrackBar>(f, "trackBarCPU").Value = 10;
                 Assert.True(Campo<PictureBox>(f, "pictureBox1").Height >= 500);
             });
