@@ -101,7 +101,7 @@ namespace quantums
             for (int i = 0; i < PRO; i++)
             {
                 tpendientes[i] = (int)tiempos[i].Value;
-                tenejec[i] = 0; ;
+                tenejec[i] = 0;
                 procpare[i] = 0;
                 listos[i] = inicios[i].Value == 0;
                 interrum[i] = false;
@@ -344,7 +344,7 @@ namespace quantums
                         else
                         if ((t + quantosea >= interr[proc, 0].n1) && t < interr[proc, 0].tfin && !interrum[proc])
                         {
-                            quantosea = Math.Max(1, interr[proc, 0].n1 - t); ;
+                            quantosea = Math.Max(1, interr[proc, 0].n1 - t);
                             interr[proc, 0].tini = t + quantosea;
                             interr[proc, 0].tfin = interr[proc, 0].end ? interr[proc, 0].tini + interr[proc, 0].n2 : interr[proc, 0].n2;
                             cambio = true;
