@@ -385,7 +385,7 @@ namespace quantums
         /// <summary>
         /// Sized to MAX processes with two condition slots each.
         /// </summary>
-        condi[,] interr = new condi[10, 2];
+        condi[,] interr = new condi[MAX, 2];
         int origeny = 160, origenx = 20;
         Label[] cabecera = new Label[MAX];
         Label[,] condiciones = new Label[MAX, 2];
