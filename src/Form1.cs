@@ -577,8 +577,8 @@ namespace quantums
         }
         void flechaCore(Graphics g, int n)
         {
-            int y = MAX + 50 * n;
-            g.DrawLine(negro, new Point(origenx, MAX + 50 * n), new Point(Width - 30, y));
+            int y = 10 + 50 * n;
+            g.DrawLine(negro, new Point(origenx, y), new Point(Width - 30, y));
             int i = 0;
             int p = origenx;
             // Short marks every tick, and a long mark with a three-digit label every 5 ticks (25
@@ -600,7 +600,7 @@ namespace quantums
         void flechapro1(Graphics g, int ini, int end, int c, int p)
         {
 
-            int y = MAX + 50 * c;
+            int y = 10 + 50 * c;
             // One tick is 5 px and each core row is 50 px apart. Example: t=20 gives x =
             // origenx+100 = 120.
             int xini = origenx + 5 * ini;
