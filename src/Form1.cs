@@ -84,11 +84,11 @@ namespace quantums
             bool[] interrum = new bool[PRO];
             int[] tpendientes = new int[PRO];
             int[] tenejec = new int[PRO];
-            int[] procpare = new int[PRO];
+            int[] ultimocore = new int[PRO];
             bool[] listos = new bool[PRO];
 
             int[] procorera = new int[CPU];
-            int[] inicur = new int[CPU];
+            int[] ultimopro = new int[CPU];
             int[] fincur = new int[CPU];
             int[] quantum = new int[CPU];
 
@@ -102,7 +102,7 @@ namespace quantums
             {
                 tpendientes[i] = (int)tiempos[i].Value;
                 tenejec[i] = 0;
-                procpare[i] = 0;
+                ultimocore[i] = 0;
                 listos[i] = inicios[i].Value == 0;
                 interrum[i] = false;
                 // Each run plans the interruption anew from the unplanned values that abre gives.
@@ -114,7 +114,7 @@ namespace quantums
             int ncorelibre = CPU;
             for (int i = 0; i < CPU; i++)
             {
-                procorera[i] = inicur[i] = -1;
+                procorera[i] = ultimopro[i] = -1;
             }
 
             for (int i = 0; i < PRO; i++)
@@ -143,7 +143,7 @@ namespace quantums
                     // matter, since they are compared against each other when choosing a core.
                     nincuentos[i] += procorera[i] != -1 ? 1 : -1;
                     if (procorera[i] != -1)
-                        inicur[i] = procorera[i];
+                        ultimopro[i] = procorera[i];
                 }
 
                 //despertar interrupciones
@@ -206,7 +206,7 @@ namespace quantums
                         resumen.Text += s + "\n";
                         toolTip1.SetToolTip(cabecera[p], s);
                         ncorelibre++;
-                        inicur[i] = -1;
+                        ultimopro[i] = -1;
                         procorera[i] = -1;
                     }
                 }
@@ -247,19 +247,19 @@ namespace quantums
                     int proc, coreastenido;
                     int coreaponer = 0;
                     proc = procs[0];
-                    coreastenido = procpare[proc];
+                    coreastenido = ultimocore[proc];
                     procs.RemoveAt(0);
                     if (aff)
                     {
                         //proceso y cpu de mas afinidad, que si lo quieren
-                        if (procorera[coreastenido] == -1 && inicur[coreastenido] == proc)
+                        if (procorera[coreastenido] == -1 && ultimopro[coreastenido] == proc)
                             coreaponer = coreastenido;
                         //cpu que no tuvo nunca el proceso
                         else
                         {
                             coreaponer = -1;
                             for (int core = 0; core < CPU; core++)
-                                if (procorera[core] == -1 && inicur[core] == -1)
+                                if (procorera[core] == -1 && ultimopro[core] == -1)
                                 {
                                     coreaponer = core;
                                     break;
@@ -272,7 +272,7 @@ namespace quantums
                                     {
                                         bool otro = false;
                                         for (int ii = 0; ii < procs.Count; ii++) 
-                                            if (inicur[core] == procs[ii])
+                                            if (ultimopro[core] == procs[ii])
                                             { otro = true; }
                                         if(!otro)
                                         {
@@ -313,11 +313,11 @@ namespace quantums
                         }
                     }
                     //poner proceso en cpu seleccionada
-                    procorera[coreaponer] = inicur[coreaponer] = proc;
+                    procorera[coreaponer] = ultimopro[coreaponer] = proc;
                     //marcar su inicio
                     quantum[coreaponer] = t;
                     //actualizarle su ultima cpu asignada para asignaciones futuras
-                    procpare[proc] = coreaponer;
+                    ultimocore[proc] = coreaponer;
                     //coger minimo entre quantum para la ejecucion y pendientes que tiene el proceso
                     int quantosea = Math.Min(tquantum, tpendientes[proc]);
                     if (nconds[proc] > 0)
