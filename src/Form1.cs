@@ -110,7 +110,7 @@ namespace quantums
                 interr[i, 0].tfin = 100000;
                 toolTip1.SetToolTip(cabecera[i], "");
             }
-            int nproparados = PRO;
+            int npendientes = PRO;
             int ncorelibre = CPU;
             for (int i = 0; i < CPU; i++)
             {
@@ -134,7 +134,7 @@ namespace quantums
 
             //bucle principal
             //============================================
-            while (nproparados != 0&&nins<trackBar1.Value)
+            while (npendientes != 0&&nins<trackBar1.Value)
             {
                 // incrementar inanición
                 for (int i = 0; i < CPU; i++)
@@ -198,7 +198,7 @@ namespace quantums
                     // A process finishes only at the end of a slice that used up its pending time.
                     if (p != -1 && t == fincur[i] && tpendientes[p] == 0)
                     {
-                        nproparados--;
+                        npendientes--;
                         listos[p] = false;
                         string s = "El proceso " + p + " ha finalizado en t=" + fincur[i] + "ms";
                         if (!soyesp)
