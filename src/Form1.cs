@@ -122,12 +122,12 @@ namespace quantums
                 if (listos[i])
                     listopar.AddLast(i);
             }
-            int[] nincuentos = new int[CPU];
+            int[] ocupacion = new int[CPU];
             for (int i = 0; i < CPU; i++)
             {
                 // Every core starts at the same value, so the first choices fall to the lowest
                 // core index.
-                nincuentos[i] = 40;
+                ocupacion[i] = 40;
             }
             int t = 0, nins = 0;
 
@@ -141,7 +141,7 @@ namespace quantums
                 {
                     // Busy cores count up and idle ones count down. Only the relative values
                     // matter, since they are compared against each other when choosing a core.
-                    nincuentos[i] += procorera[i] != -1 ? 1 : -1;
+                    ocupacion[i] += procorera[i] != -1 ? 1 : -1;
                     if (procorera[i] != -1)
                         ultimopro[i] = procorera[i];
                 }
@@ -297,17 +297,17 @@ namespace quantums
                     }
                     else
                     {
-                        // Non-affinity mode picks the free core with the lowest nincuentos, and
+                        // Non-affinity mode picks the free core with the lowest ocupacion, and
                         // the strict < keeps the lowest index on ties. The process's previous core
                         // wins only if it ties that minimum.
                         int min = 10000;
                         for (int core = 0; core < CPU; core++)
-                            if (procorera[core] == -1 && nincuentos[core] < min)
+                            if (procorera[core] == -1 && ocupacion[core] < min)
                             {
                                 coreaponer = core;
-                                min = Math.Min(min, nincuentos[core]);
+                                min = Math.Min(min, ocupacion[core]);
                             }
-                        if (nincuentos[coreastenido] == min && procorera[coreastenido] == -1)
+                        if (ocupacion[coreastenido] == min && procorera[coreastenido] == -1)
                         {
                             coreaponer = coreastenido;
                         }
