@@ -90,7 +90,7 @@ namespace quantums
             int[] procorera = new int[CPU];
             int[] ultimopro = new int[CPU];
             int[] fincur = new int[CPU];
-            int[] quantum = new int[CPU];
+            int[] inicur = new int[CPU];
 
             int tquantum = (int)numericUpDownQ.Value;
             resumen.Text = "";
@@ -315,7 +315,7 @@ namespace quantums
                     //poner proceso en cpu seleccionada
                     procorera[coreaponer] = ultimopro[coreaponer] = proc;
                     //marcar su inicio
-                    quantum[coreaponer] = t;
+                    inicur[coreaponer] = t;
                     //actualizarle su ultima cpu asignada para asignaciones futuras
                     ultimocore[proc] = coreaponer;
                     //coger minimo entre quantum para la ejecucion y pendientes que tiene el proceso
@@ -359,9 +359,9 @@ namespace quantums
 
                     }
                     fincur[coreaponer] = t + quantosea; // y acutalizar su final
-                    tenejec[proc] += fincur[coreaponer] - quantum[coreaponer]; //quitar de pendientes lo que hará
-                    tpendientes[proc] -= fincur[coreaponer] - quantum[coreaponer];
-                    flechapro1(g, quantum[coreaponer], fincur[coreaponer], coreaponer, proc);
+                    tenejec[proc] += fincur[coreaponer] - inicur[coreaponer]; //quitar de pendientes lo que hará
+                    tpendientes[proc] -= fincur[coreaponer] - inicur[coreaponer];
+                    flechapro1(g, inicur[coreaponer], fincur[coreaponer], coreaponer, proc);
 
                     nins++;
                     ncorelibre--;
